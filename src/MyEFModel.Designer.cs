@@ -1,10 +1,14 @@
 using System;
 using System.ComponentModel;
-using System.Data.EntityClient;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("MyEFModel", "UserGroup", "User", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(test1.User), "Group", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(test1.Group))]
+[assembly: EdmRelationshipAttribute("MyEFModel", "GroupRight", "Group", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(test1.Group), "Right", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(test1.Right))]
 
 namespace test1
 {
