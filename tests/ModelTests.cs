@@ -46,9 +46,9 @@ namespace test1
             }
         }
 
-        static long Count(MyEFModelContainer context, string table)
+        static long Count(MyEFModelContainer context, string from, params object[] parameters)
         {
-            return context.ExecuteStoreQuery<long>("SELECT count(*) FROM " + table).Single();
+            return context.ExecuteStoreQuery<long>("SELECT count(*) FROM " + from, parameters).Single();
         }
 
         [Fact]
@@ -83,7 +83,7 @@ namespace test1
                 context.AddToUsers(user);
                 context.SaveChanges();
                 Assert.True(group.Id > 0 && right.Id > 0 && user.Id > 0);
-                Assert.Equal(1, Count(context, "Users where Group_Id = " + group.Id));
+                Assert.Equal(1, Count(context, "Users WHERE Group_Id = {0}", group.Id));
                 Assert.Equal(1, Count(context, "Rights"));
             }
         }
